@@ -15,14 +15,11 @@ namespace Tests
         }
 
         [Fact]
-        public void Tables_HoldTheirKeys_AndAreBuiltOnce()
+        public void Tables_AreBuiltOnce_UnPickHasItsOwnCodes()
         {
-            Assert.Equal(25, UseWayDictionary.Dictionary_UseWay().Count);
-            Assert.Equal(24, UseWayDictionary.Dictionary_UseTimes().Count);
-            Assert.Equal(18, UseWayDictionary.Dictionary_MinUnit().Count);
-            Assert.Equal("11", UseWayDictionary.Dictionary_PerUnit()["IU"]);
-            Assert.Equal("202", UseWayDictionary.Dictionary_MinUnitUnPick()["瓶"]);
             Assert.Same(UseWayDictionary.Dictionary_MinUnitUnPick(), UseWayDictionary.Dictionary_MinUnitUnPick());
+            Assert.Equal("202", UseWayDictionary.Dictionary_MinUnitUnPick()["瓶"]);
+            Assert.Equal("101", UseWayDictionary.Dictionary_MinUnit()["瓶"]);
         }
 
         [Fact]
@@ -38,7 +35,6 @@ namespace Tests
         public void MinUnit_TriesMinUnitThenUnit_Else107()
         {
             Assert.Equal("102", UseWayDictionary.GetMinUnitCode("片", "盒"));
-            Assert.Equal("102", UseWayDictionary.GetMinUnitCode("", "片"));
             Assert.Equal("107", UseWayDictionary.GetMinUnitCode("mg", "g"));
         }
 

@@ -98,6 +98,7 @@ namespace Tests
                 Get<ComboBox>(frm, "cboUseType").SelectedItem = "静脉注射";
                 Assert.Equal("静脉注射，一次1片，一日3次", preview.Text);
                 Get<ComboBox>(frm, "cboUseUnit").SelectedItem = "mg";
+                Assert.Equal("静脉注射，一次1mg，一日3次", preview.Text);
                 Get<ComboBox>(frm, "cboUseTimes").SelectedItem = "周";
                 Assert.Equal("静脉注射，一次1mg，一周3次", preview.Text);
                 Get<RadioButton>(frm, "rdoUseWayMath").Checked = true;
