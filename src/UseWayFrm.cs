@@ -140,6 +140,7 @@ namespace Wcf_Client
             if(!chkUseTimesOther.Checked)
             {
                 txtUseTimesOther.Text = "";
+                cboUseTimesOtherMemo.SelectedIndex = -1;
                 
                 cboUseTimes.Text = "日";
                 nupUseTimeCount.Value = 3;

@@ -134,6 +134,11 @@ namespace Tests
                 other.Checked = false;
                 Assert.Equal("", Get<TextBox>(frm, "txtUseTimesOther").Text);
                 Assert.Equal("口服，一次1片，一日3次", Ok(frm));
+
+                // Ticked again, picking the item picked before must bring the schedule back.
+                other.Checked = true;
+                Get<ComboBox>(frm, "cboUseTimesOtherMemo").SelectedItem = "每天两次（bid）";
+                Assert.Equal("口服，一次1片，每天两次（bid）", Ok(frm));
             }
         }
     }
