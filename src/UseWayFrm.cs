@@ -473,9 +473,9 @@ namespace Wcf_Client
         /// <summary>
         /// 获取用药途径编码
         /// </summary>
-        /// <param name="payWay"></param>
+        /// <param name="useWay"></param>
         /// <returns></returns>
-        public static string GetUseWayCode(string payWay)
+        public static string GetUseWayCode(string useWay)
         {
             if(dictionary_UseWay==null)
             {
@@ -483,14 +483,14 @@ namespace Wcf_Client
             }
             
             // Empty input gives "", while a route that is not in the table gives "100".
-            if(string.IsNullOrEmpty(payWay))
+            if(string.IsNullOrEmpty(useWay))
             {
                 return "";
             }
 
-            if(dictionary_UseWay.Keys.Contains(payWay))
+            if(dictionary_UseWay.Keys.Contains(useWay))
             {
-                return dictionary_UseWay[payWay];
+                return dictionary_UseWay[useWay];
             }
 
             return "100";
