@@ -212,7 +212,7 @@ namespace Wcf_Client
          private static Dictionary<string, string> dictionary_UseTimes = null;
          private static Dictionary<string, string> dictionary_PerUnit = null;
          private static Dictionary<string, string> dictionary_MinUnit = null;
-         private static Dictionary<string, string> dictionary_MinUnitPick = null;
+         private static Dictionary<string, string> dictionary_MinUnitUnPick = null;
 
         /// <summary>
         /// 注射等途径对应编码
@@ -386,36 +386,36 @@ namespace Wcf_Client
 
         /// <summary>
         /// Codes here run from 201 and several names, such as "瓶" and "盒", also appear in
-        /// Dictionary_MinUnit with 1xx codes; this table is cached in dictionary_MinUnitPick.
+        /// Dictionary_MinUnit with 1xx codes.
         /// </summary>
         public static Dictionary<string, string> Dictionary_MinUnitUnPick()
         {
-            if (dictionary_MinUnitPick != null)
-                return dictionary_MinUnitPick;
+            if (UseWayDictionary.dictionary_MinUnitUnPick != null)
+                return UseWayDictionary.dictionary_MinUnitUnPick;
 
 
-            Dictionary<string, string> dictionary_MinUnit = new Dictionary<string, string>();
+            Dictionary<string, string> dictionary_MinUnitUnPick = new Dictionary<string, string>();
 
 
-            dictionary_MinUnit.Add("箱", "201");
-            dictionary_MinUnit.Add("瓶", "202");
-            dictionary_MinUnit.Add("盒", "203");
-            dictionary_MinUnit.Add("罐", "204");
-            dictionary_MinUnit.Add("包", "205");
-            dictionary_MinUnit.Add("袋", "206");
-            dictionary_MinUnit.Add("板", "207");
-            dictionary_MinUnit.Add("件", "208");
-            dictionary_MinUnit.Add("支", "209");
-            dictionary_MinUnit.Add("扎", "210");
-            dictionary_MinUnit.Add("联", "211");
-            dictionary_MinUnit.Add("筒", "212");
-            dictionary_MinUnit.Add("桶", "213");
-            dictionary_MinUnit.Add("管", "214");
+            dictionary_MinUnitUnPick.Add("箱", "201");
+            dictionary_MinUnitUnPick.Add("瓶", "202");
+            dictionary_MinUnitUnPick.Add("盒", "203");
+            dictionary_MinUnitUnPick.Add("罐", "204");
+            dictionary_MinUnitUnPick.Add("包", "205");
+            dictionary_MinUnitUnPick.Add("袋", "206");
+            dictionary_MinUnitUnPick.Add("板", "207");
+            dictionary_MinUnitUnPick.Add("件", "208");
+            dictionary_MinUnitUnPick.Add("支", "209");
+            dictionary_MinUnitUnPick.Add("扎", "210");
+            dictionary_MinUnitUnPick.Add("联", "211");
+            dictionary_MinUnitUnPick.Add("筒", "212");
+            dictionary_MinUnitUnPick.Add("桶", "213");
+            dictionary_MinUnitUnPick.Add("管", "214");
             
 
-            UseWayDictionary.dictionary_MinUnitPick = dictionary_MinUnit;
+            UseWayDictionary.dictionary_MinUnitUnPick = dictionary_MinUnitUnPick;
 
-            return UseWayDictionary.dictionary_MinUnitPick;
+            return UseWayDictionary.dictionary_MinUnitUnPick;
         }
 
         public static string GetPerUnitCode(string perUnit)
