@@ -63,20 +63,20 @@ namespace Wcf_Client
             }
             else
             {
-                UseWayString useWay1 = new UseWayString(useWay, unit);
+                UseWayString useWayString = new UseWayString(useWay, unit);
 
-                cboUseType.Text = useWay1.MdcWay;
-                txtUseMemo.Text = useWay1.UseMemo;
+                cboUseType.Text = useWayString.MdcWay;
+                txtUseMemo.Text = useWayString.UseMemo;
 
-                nudUseCount.Text = useWay1.UsePerCount;
-                cboUseUnit.Text = useWay1.UsePerUnit;
+                nudUseCount.Text = useWayString.UsePerCount;
+                cboUseUnit.Text = useWayString.UsePerUnit;
 
-                nupUseTimeCount.Text = useWay1.UseTimeCount;
-                cboUseTimes.Text = useWay1.UseTimesUnit;
+                nupUseTimeCount.Text = useWayString.UseTimeCount;
+                cboUseTimes.Text = useWayString.UseTimesUnit;
 
-                if (!string.IsNullOrEmpty(useWay1.UseTimesOther))
+                if (!string.IsNullOrEmpty(useWayString.UseTimesOther))
                 {
-                    txtUseTimesOther.Text = useWay1.UseTimesOther;
+                    txtUseTimesOther.Text = useWayString.UseTimesOther;
                     
                     // Setting Checked raises chkUseTimesOther_CheckedChanged, which refreshes the
                     // preview, so txtUseTimesOther must be filled first for that preview to
